@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 
 namespace DiscInstaller
 {
@@ -27,7 +28,7 @@ namespace DiscInstaller
 
         private static string StringsFolder
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(StringHandler).Assembly.Location), "Strings"); }
+            get { return Path.Combine(Application.StartupPath, "Strings"); }
         }
 
         /// <summary>
