@@ -43,6 +43,7 @@ namespace DiscInstaller
             // 
             // buttonBack
             // 
+            this.buttonBack.BackColor = System.Drawing.SystemColors.Control;
             this.buttonBack.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonBack.Location = new System.Drawing.Point(428, 474);
             this.buttonBack.Name = "buttonBack";
@@ -53,6 +54,7 @@ namespace DiscInstaller
             // 
             // buttonNext
             // 
+            this.buttonNext.BackColor = System.Drawing.SystemColors.Control;
             this.buttonNext.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonNext.Location = new System.Drawing.Point(518, 474);
             this.buttonNext.Name = "buttonNext";
