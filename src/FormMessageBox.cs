@@ -24,7 +24,7 @@ namespace DiscInstaller
         {
             Text = caption;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = false;
             MaximizeBox = false;
             ShowInTaskbar = false;
@@ -45,6 +45,7 @@ namespace DiscInstaller
                 {
                     Text = buttons[i],
                     DialogResult = results[i],
+                    BackColor = SystemColors.Control,
                     Bounds = new Rectangle(ClientSize.Width - (buttons.Length - i) * 102, 120, 90, 28)
                 };
                 Controls.Add(button);
