@@ -1,4 +1,5 @@
-using System.Collections.Generic;
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -90,6 +91,25 @@ namespace DiscInstaller.Tests
                 Assert.True(Ui.Pump(() => Message.StartsWith(_strings.Get("pVerifyDriverSuccess"))));
                 Assert.Equal(_strings.Get("pVerifyDriverTitle"), Title);
                 Assert.Single(messages);
+            }
+        }
+
+        [Fact]
+        public void AFailedUpdateIsTriedFiveTimesThenVerified()
+        {
+            using (var host = new Host())
+            {
+                host.InstallPrinter();
+                host.PlugIn(@"USBPRINT\OtherPrinter");
+                int logLines = Host.Log().Length;
+                ShowPage();
+                NextTo("pInstallDriverTitle");
+                var started = DateTime.Now;
+
+                Assert.True(_page.HandlerArrow(1));
+                Assert.True(Ui.Pump(() => Message.StartsWith(_strings.Get("pVerifyDriverSuccess"))));
+                Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(8));
+                Assert.Single(Host.Log().Skip(logLines), line => line == "ERROR UpdateDriver FAILED. Error Code: 0");
             }
         }
 

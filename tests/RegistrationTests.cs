@@ -73,6 +73,47 @@ namespace DiscInstaller.Tests
             }
         }
 
+        [Fact]
+        public void RetryReadsTheSerialOnceThePrinterAnswers()
+        {
+            using (var host = new Host())
+            {
+                var answers = host.AnswerMessageBoxes(DialogResult.Retry, () => host.PlugIn());
+                ShowPage();
+                Assert.Single(answers);
+                Assert.Equal("2012345678", Field<TextBoxX>("textBoxXSerialNum").Text);
+                Assert.False(Field<TextBoxX>("textBoxXSerialNum").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PurchaseDayListFollowsMonthAndYear()
+        {
+            using (var host = new Host())
+            {
+                host.PlugIn();
+                ShowPage();
+                FillStep0("jane@example.com", "Japan");
+                _page.HandlerArrow(1);
+                var year = Field<ComboBoxEx>("comboBoxEx_Year");
+                var month = Field<ComboBoxEx>("comboBoxEx_Month");
+                var day = Field<ComboBoxEx>("comboBoxEx_Day");
+
+                year.SelectedItem = "2020";
+                month.SelectedItem = "01";
+                day.SelectedItem = "31";
+                month.SelectedItem = "02";
+                Assert.Equal(29, day.Items.Count);
+                Assert.Equal("29", day.Text);
+                year.SelectedItem = "2019";
+                Assert.Equal(28, day.Items.Count);
+                Assert.Equal("28", day.Text);
+                month.SelectedItem = "03";
+                Assert.Equal(31, day.Items.Count);
+                Assert.Equal("28", day.Text);
+            }
+        }
+
         /// <summary>
         /// Walks the page with the printer online to the result step, the registration posted to a
         /// listener that answers with the given status.
@@ -82,12 +123,13 @@ namespace DiscInstaller.Tests
             using (var listener = new RegistrationListener(status))
             {
                 Settings.Default["RegistrationPage"] = listener.Url;
-                host.PlugIn("2012345678");
+                host.PlugIn();
                 host.InstallApplication();
                 ShowPage();
                 Assert.Equal("2012345678", Field<TextBoxX>("textBoxXSerialNum").Text);
                 Assert.False(Field<TextBoxX>("textBoxXSerialNum").Enabled);
                 FillStep0("jane.doe@example.com", "Canada");
+                Assert.Equal("", Field<ComboBoxEx>("comboBoxExState").Text);
                 Field<ComboBoxEx>("comboBoxExState").SelectedItem = "Ontario";
                 Assert.True(_page.HandlerArrow(1));
 

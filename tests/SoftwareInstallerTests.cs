@@ -31,7 +31,7 @@ namespace DiscInstaller.Tests
                 string appName = Settings.Default.PTPAppName;
                 string package = Path.GetFullPath(Application.StartupPath) + @"\..\" + appName + ".msi";
                 File.WriteAllText(package, "");
-                int logLines = File.Exists(Host.LogFile) ? File.ReadAllLines(Host.LogFile).Length : 0;
+                int logLines = Host.Log().Length;
                 var page = ShowPage(appName, appName + ".exe", package);
                 var message = Ui.Find<LabelX>(page, "labelXMsg");
                 Assert.StartsWith(_strings.Get("cSWInstallMsg").Replace("%APP%", appName), message.Text);
@@ -44,7 +44,7 @@ namespace DiscInstaller.Tests
                 Assert.True(Ui.Pump(() => message.Text.StartsWith(appName + " " + _strings.Get("cInstallComplete"))));
                 Assert.Equal(new[] { true, true }, _arrows);
                 Assert.False(page.HandlerArrow(1));
-                var log = File.ReadAllLines(Host.LogFile).Skip(logLines).Select(line => line.Substring(24)).ToList();
+                var log = Host.Log().Skip(logLines).ToList();
                 int runtime = log.FindIndex(line => line.Contains(@"References\vcredist_x86.exe /quiet"));
                 int msiexec = log.FindIndex(line => line.Contains("msiexec.exe /i"));
                 Assert.InRange(runtime, 0, msiexec - 1);

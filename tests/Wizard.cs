@@ -23,7 +23,7 @@ namespace DiscInstaller.Tests
     public sealed class Host : IDisposable
     {
         public static readonly string ApplicationSettingsFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/PTI/PTPublisher/PTPublisherSettings.xml";
-        public static readonly string LogFile = Path.Combine(Path.GetTempPath(), "DiscInstaller.log");
+        private static readonly string LogFile = Path.Combine(Path.GetTempPath(), "DiscInstaller.log");
         private readonly Settings _settings = Settings.Default;
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "discinstaller-test-" + Guid.NewGuid().ToString("N"));
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -40,13 +40,21 @@ namespace DiscInstaller.Tests
         }
 
         /// <summary>
+        /// The lines of the installer's log, without their time stamps.
+        /// </summary>
+        public static string[] Log()
+        {
+            return File.Exists(LogFile) ? File.ReadAllLines(LogFile).Select(line => line.Length > 24 ? line.Substring(24) : line).ToArray() : new string[0];
+        }
+
+        /// <summary>
         /// Powers the printer and plugs it into USB.
         /// </summary>
-        public void PlugIn(string serial = "2012345678")
+        public void PlugIn(string hardwareId = null)
         {
             File.WriteAllLines(Path.Combine(_folder, "usb-device.txt"), new[]
             {
-                "vid=" + _settings.VendorID, "pid=" + _settings.ProductID, "serial=" + serial, "hardwareid=" + _settings.INFPrinterID
+                "vid=" + _settings.VendorID, "pid=" + _settings.ProductID, "serial=2012345678", "hardwareid=" + (hardwareId ?? _settings.INFPrinterID)
             });
         }
 
@@ -67,9 +75,9 @@ namespace DiscInstaller.Tests
 
         /// <summary>
         /// Answers every FormMessageBox that opens on this thread, until the host is disposed, and
-        /// collects their texts.
+        /// collects their texts; beforeAnswer changes the machine as the user would before answering.
         /// </summary>
-        public List<string> AnswerMessageBoxes(DialogResult answer)
+        public List<string> AnswerMessageBoxes(DialogResult answer, Action beforeAnswer = null)
         {
             var texts = new List<string>();
             _timer.Tick += (sender, e) =>
@@ -77,6 +85,8 @@ namespace DiscInstaller.Tests
                 foreach (FormMessageBox box in Application.OpenForms.OfType<FormMessageBox>().Where(box => box.Visible).ToList())
                 {
                     texts.Add(Ui.Find<LabelX>(box, "labelXMsg").Text);
+                    if (beforeAnswer != null)
+                        beforeAnswer();
                     box.DialogResult = answer;
                 }
             };
