@@ -59,8 +59,8 @@ namespace DiscInstaller
         public void ChangeLanguage()
         {
             // The list is empty until Load runs SetupSteps, so the count check skips the refresh
-            // before then.
-            if (this._currentStepsList != null && this._currentStepsList.Count > _currentStep)
+            // before then. While the driver installs, the install UI and its disabled arrows stay.
+            if (this._currentStepsList != null && this._currentStepsList.Count > _currentStep && !this.backgroundWorkerInstallDriver.IsBusy)
             {
                 int step = (int)this._currentStepsList[this._currentStep];
                 UpdateUIForStep((Steps)step);

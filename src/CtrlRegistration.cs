@@ -519,9 +519,10 @@ namespace DiscInstaller
         void SendRegistration()
         {
             Stream dataStream = null;
-            // The flag is set to true before anything is sent and cleared only by a WebException
-            // from either the write or the response. Step 3 reads this flag to choose between the
-            // success and failure messages, and to decide whether to update the settings file.
+            // The flag is set to true before anything is sent and cleared by a WebException from
+            // either the write or the response, or by any other exception in RunWorkerCompleted.
+            // Step 3 reads this flag to choose between the success and failure messages, and to
+            // decide whether to update the settings file.
             _fRegistrationSent = true;
             _trace.LogMsg("SendRegistration...");
             // Restricts this process to TLS 1.1 and 1.2 before the request is created. This
@@ -531,9 +532,9 @@ namespace DiscInstaller
             WebRequest req = WebRequest.Create(Properties.Settings.Default.RegistrationPage);
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded";
-            // The body is encoded as ASCII. Any non-ASCII character left unescaped by
-            // percentEncode, such as an accented letter in a name, becomes "?" on the wire.
-            byte[] writeStream = System.Text.Encoding.ASCII.GetBytes(_sWebRequest);
+            // The body is encoded as UTF-8, so a character left unescaped by percentEncode, such
+            // as an accented letter in a name, reaches the server as it was typed.
+            byte[] writeStream = System.Text.Encoding.UTF8.GetBytes(_sWebRequest);
             try
             {
                 req.ContentLength = writeStream.Length;
@@ -555,9 +556,11 @@ namespace DiscInstaller
                 // Only the response status matters here. A non-success HTTP status is raised as a
                 // WebException by GetResponse, and that marks the registration as failed. The body
                 // that is read is not examined.
-                WebResponse res = req.GetResponse();
-                StreamReader sr = new StreamReader(res.GetResponseStream());
-                string result = sr.ReadToEnd().Trim();
+                using (WebResponse res = req.GetResponse())
+                using (StreamReader sr = new StreamReader(res.GetResponseStream()))
+                {
+                    string result = sr.ReadToEnd().Trim();
+                }
             }
             catch (WebException e)
             {
@@ -860,6 +863,7 @@ namespace DiscInstaller
                     _trace.LogMsg("Cannot get status after retries.  Show user message.");
                     FormMessageBox f = new FormMessageBox(MyString.Get("makeSurePrinterOn"), _appSettings.ProductName, MyString.Get("Retry"), DialogResult.Retry, MyString.Get("Cancel"), DialogResult.Cancel);
                     DialogResult dlgResult = f.ShowDialog();
+                    f.Dispose();
                     if (dlgResult == DialogResult.Cancel)
                     {
                         fPrinterOnline = false;
@@ -902,11 +906,15 @@ namespace DiscInstaller
         /// <summary>
         /// Back on the UI thread. Moves from step 1 to step 2, which shows the result and, on
         /// success, writes the settings file. Any exception other than a WebException thrown in
-        /// DoWork ends up in e.Error, which is not checked, so the step still advances with
-        /// _fRegistrationSent left true.
+        /// DoWork ends up in e.Error, which marks the registration as failed.
         /// </summary>
         private void backgroundWorker_Register_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                _trace.LogException(e.Error, false);
+                _fRegistrationSent = false;
+            }
             progressBarX1.Visible = false;
             _currentStep++;
             UpdateUIForStep();
@@ -953,13 +961,13 @@ namespace DiscInstaller
         }
 
         /// <summary>
-        /// Remembers the chosen day so that later rebuilds of the day list can restore it. Clearing
-        /// the list sets the index to -1, which also passes through here; the rebuild then
-        /// overrides it at once.
+        /// Remembers the chosen day so that later rebuilds of the day list can restore it. The -1
+        /// of a cleared list is not kept, so the rebuild still finds the chosen day.
         /// </summary>
         private void comboBoxEx_Day_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _dayIndex = comboBoxEx_Day.SelectedIndex;
+            if (comboBoxEx_Day.SelectedIndex >= 0)
+                _dayIndex = comboBoxEx_Day.SelectedIndex;
         }
 
         /// <summary>

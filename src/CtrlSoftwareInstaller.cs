@@ -170,10 +170,12 @@ namespace DiscInstaller
                     try
                     {
                         _trace.LogMsg("Calling process:  " + ps.FileName + " " + ps.Arguments);
-                        Process theProc = Process.Start(ps);
-                        // 600000 ms is 10 minutes.
-                        theProc.WaitForExit(600000);        //wait for max 10 minutes
-                        _trace.LogMsg("Exit code = " + theProc.ExitCode);
+                        using (Process theProc = Process.Start(ps))
+                        {
+                            // 600000 ms is 10 minutes.
+                            theProc.WaitForExit(600000);        //wait for max 10 minutes
+                            _trace.LogMsg("Exit code = " + theProc.ExitCode);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -190,7 +192,7 @@ namespace DiscInstaller
                     {
                         // A failed launch is only logged. The loop below then polls until its
                         // one-minute timeout before giving up.
-                        Process.Start(p.sInstallerPath, p.sCmdLine);       //I don't need command windows for my own apps
+                        Process.Start(p.sInstallerPath, p.sCmdLine)?.Dispose();       //I don't need command windows for my own apps
                     }
                     catch (Exception ex)
                     {
@@ -262,16 +264,18 @@ namespace DiscInstaller
             try
             {
                 _trace.LogMsg("Calling process:  " + ps.FileName + " " + ps.Arguments);
-                Process theProc = Process.Start(ps);
-                var b = theProc.WaitForExit(600000);        //wait for max 10 minutes
-                if (b)
+                using (Process theProc = Process.Start(ps))
                 {
-                    _trace.LogMsg("process finished");
-                    _trace.LogMsg("Exit code = " + theProc.ExitCode);
-                }
-                else
-                {
-                    _trace.LogError("timed out waiting for process");
+                    var b = theProc.WaitForExit(600000);        //wait for max 10 minutes
+                    if (b)
+                    {
+                        _trace.LogMsg("process finished");
+                        _trace.LogMsg("Exit code = " + theProc.ExitCode);
+                    }
+                    else
+                    {
+                        _trace.LogError("timed out waiting for process");
+                    }
                 }
             }
             catch (Exception ex)
@@ -283,13 +287,14 @@ namespace DiscInstaller
         //Needed to wait for installer while it is launching from its own exe
         public static int CheckForProcessByName(string processName)
         {
-            ManagementClass mc = new ManagementClass("Win32_Process");
-            return mc.GetInstances().Cast<ManagementObject>().Count(mo =>
-            {
-                // Win32_Process Name includes the extension, so the name to wait for must be given
-                // as e.g. "setup.exe". The match ignores case.
-                return (mo["Name"].ToString().ToLower() == processName.ToLower());
-            });
+            using (ManagementClass mc = new ManagementClass("Win32_Process"))
+            using (ManagementObjectCollection instances = mc.GetInstances())
+                return instances.Cast<ManagementObject>().Count(mo =>
+                {
+                    // Win32_Process Name includes the extension, so the name to wait for must be
+                    // given as e.g. "setup.exe". The match ignores case.
+                    return (mo["Name"].ToString().ToLower() == processName.ToLower());
+                });
 
         }//*****
 

@@ -14,12 +14,13 @@ namespace DiscInstaller
         /// </summary>
         public static string GetPrinterInstalled(string driverName)
         {
-            ManagementClass mc = new ManagementClass("Win32_Printer");
-            foreach (ManagementObject printer in mc.GetInstances())
-            {
-                if (string.Equals(printer["DriverName"].ToString(), driverName, StringComparison.OrdinalIgnoreCase))
-                    return printer["Name"].ToString();
-            }
+            using (ManagementClass mc = new ManagementClass("Win32_Printer"))
+            using (ManagementObjectCollection printers = mc.GetInstances())
+                foreach (ManagementObject printer in printers)
+                {
+                    if (string.Equals(printer["DriverName"].ToString(), driverName, StringComparison.OrdinalIgnoreCase))
+                        return printer["Name"].ToString();
+                }
             return "";
         }
 

@@ -29,7 +29,7 @@ namespace DiscInstaller.Tests
 
         private void FillStep0(string email, string country)
         {
-            Field<TextBoxX>("textBoxXFirstName").Text = "Jane";
+            Field<TextBoxX>("textBoxXFirstName").Text = "Renée";
             Field<TextBoxX>("textBoxXLastName").Text = "O'Neil & Co";
             Field<TextBoxX>("textBoxXEmail").Text = email;
             Field<ComboBoxEx>("comboBoxExCountry").SelectedItem = country;
@@ -160,7 +160,7 @@ namespace DiscInstaller.Tests
             {
                 string body = Register(host, 200);
 
-                Assert.StartsWith("firstname=Jane&lastname=O%27Neil+%26+Co&", body);
+                Assert.StartsWith("firstname=Renée&lastname=O%27Neil+%26+Co&", body);
                 Assert.Contains("&state=Ontario&", body);
                 Assert.Contains("&country=Canada&", body);
                 Assert.Contains("&email=jane.doe%40example.com&prod_id=" + Settings.Default.RegistrationProduct + "&date_y=2020&date_m=Feb&date_d=5&prod_serial=2012345678&", body);

@@ -29,7 +29,7 @@ namespace RegistrationServer
             {
                 HttpListenerContext context = listener.GetContext();
                 string body;
-                using (var reader = new StreamReader(context.Request.InputStream, Encoding.ASCII))
+                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                     body = reader.ReadToEnd();
                 var fields = body.Split('&')
                     .Select(pair => pair.Split(new[] { '=' }, 2))

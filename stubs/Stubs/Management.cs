@@ -13,7 +13,7 @@ using Stubs;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string _className;
 
@@ -36,6 +36,11 @@ namespace System.Management
             throw new NotSupportedException("WMI class not simulated: " + _className);
         }
 
+        // The stand-in holds no WMI handle to release.
+        public void Dispose()
+        {
+        }
+
         // Null for a process that ended while the list was read.
         private static string ExecutableName(Process process)
         {
@@ -50,7 +55,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -62,6 +67,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return _objects.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
