@@ -25,7 +25,7 @@ namespace DiscInstaller
         private string _printerName;
         private string _driverName;
         private readonly ArrayList _currentStepsList;
-        private Tracing.TracerST _trace;
+        private TracerST _trace;
         private readonly Properties.Settings _appSettings = Properties.Settings.Default;
 
         public StringHandler MyString = null;
@@ -40,11 +40,10 @@ namespace DiscInstaller
 
             //setup the images
             Assembly myAssembly = Assembly.GetExecutingAssembly();
-            string[] resNames = myAssembly.GetManifestResourceNames();
 
             this._pictUnpackPrinter = new Bitmap(myAssembly.GetManifestResourceStream("DiscInstaller.Bitmaps.Torlafen.jpg"));
             this._pictInstallDriver = new Bitmap(myAssembly.GetManifestResourceStream("DiscInstaller.Bitmaps.DriverSign.png"));
-            // This overwrites the bitmap loaded on line 211 for the same field.
+            // This overwrites the bitmap loaded above for the same field.
             this._pictUnpackPrinter = new Bitmap(myAssembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.parts.png"));
             this._pictPowerCord = new Bitmap(myAssembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.power.png"));
             this._pictUSBCord = new Bitmap(myAssembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.USB.png"));
@@ -62,8 +61,7 @@ namespace DiscInstaller
             // before then. While the driver installs, the install UI and its disabled arrows stay.
             if (this._currentStepsList != null && this._currentStepsList.Count > _currentStep && !this.backgroundWorkerInstallDriver.IsBusy)
             {
-                int step = (int)this._currentStepsList[this._currentStep];
-                UpdateUIForStep((Steps)step);
+                UpdateUIForStep((Steps)this._currentStepsList[this._currentStep]);
             }
         }
 
@@ -80,11 +78,10 @@ namespace DiscInstaller
                     return (false);
                 else
                 {
-                    // Steps enum values are UnpackPrinter=0, PowerCord=1, InstallDriver=2,
-                    // USBCord=3, VerifyDriver=4. Backing out of VerifyDriver skips one extra entry
-                    // so the user lands two steps back, e.g. index 4 to index 2, instead of on the
-                    // step that triggered the driver work.
-                    if ((int) this._currentStepsList[_currentStep] == 4)
+                    // Backing out of VerifyDriver skips one extra entry so the user lands two steps
+                    // back, e.g. index 4 to index 2, instead of on the step that triggered the
+                    // driver work.
+                    if ((Steps)this._currentStepsList[_currentStep] == Steps.VerifyDriver)
                         _currentStep--;
 
                     _currentStep--;
@@ -100,19 +97,19 @@ namespace DiscInstaller
                 {
                     return (false);
                 }
-                else if ((int)this._currentStepsList[_currentStep] == (int)Steps.USBCord)
+                else if ((Steps)this._currentStepsList[_currentStep] == Steps.USBCord)
                 {
                     _currentStep++;
                     UpdateUIForStep((Steps)this._currentStepsList[_currentStep]);
                     return (true);
                 }
-                else if ((int)this._currentStepsList[_currentStep] == (int)Steps.InstallDriver)
+                else if ((Steps)this._currentStepsList[_currentStep] == Steps.InstallDriver)
                 {
                     //check to see if it's plugged in
                     var printer = UtilityFunctions.GetPrinterInstalled(_appSettings.DriverName);
                     if (!string.IsNullOrEmpty(printer))
                     {
-                        var result = TorlafenPlugin.IsDevicePluggedIn(Properties.Settings.Default.VendorID, DiscInstaller.Properties.Settings.Default.ProductID);
+                        var result = TorlafenPlugin.IsDevicePluggedIn(Properties.Settings.Default.VendorID, Properties.Settings.Default.ProductID);
                         // A zero result is treated as not connected. The user is told to plug in
                         // and stays on this step with both arrows enabled, so pressing Next again
                         // re-checks.
@@ -318,7 +315,7 @@ namespace DiscInstaller
             MyArrowEnabler(0, true);
             // e.Result is always set by DoWork unless it throws. An exception would make Result
             // rethrow here.
-            if (((bool)e.Result) == true)
+            if ((bool)e.Result)
             {
                 this.labelXMsg.Text = MyString.Get("pVerifyDriverSuccess") + "<br/><br/>" + this.MyString.Get("cClickNextArrow");
                 MyArrowEnabler(1, true);
@@ -335,10 +332,9 @@ namespace DiscInstaller
 
         private void backgroundWorkerInstallDriver_DoWork(object sender, DoWorkEventArgs e)
         {
-            var printer = "";
             // The update path is taken when a printer using the driver exists or the device is
             // reported plugged in (result > 0). Otherwise a fresh install runs.
-            printer = UtilityFunctions.GetPrinterInstalled(_driverName);
+            var printer = UtilityFunctions.GetPrinterInstalled(_driverName);
             if ((!string.IsNullOrEmpty(printer)) || (TorlafenPlugin.IsDevicePluggedIn(Properties.Settings.Default.VendorID, Properties.Settings.Default.ProductID) > 0))
             {
                 // This flag is only ever set to true and never reset. Once an update has run,
