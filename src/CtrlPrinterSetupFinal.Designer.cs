@@ -107,7 +107,7 @@ namespace DiscInstaller
             this.Controls.Add(this.reflectionLabel1);
             this.Name = "CtrlPrinterSetupFinal";
             this.Size = new System.Drawing.Size(593, 433);
-            this.Load += new System.EventHandler(this.CtrlPrinterSetup_Load);
+            this.Load += new System.EventHandler(this.CtrlPrinterSetupFinal_Load);
             this.ResumeLayout(false);
 
         }

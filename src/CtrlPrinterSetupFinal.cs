@@ -61,24 +61,23 @@ namespace DiscInstaller
             _currentStep = 0;
             _currentStepsList = new ArrayList();
             
-            var ass = System.Reflection.Assembly.GetExecutingAssembly();
-            var resList = ass.GetManifestResourceNames();
-            
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
+
             // Each picture is read from an embedded resource; the name must match the manifest
             // name exactly or the stream is null and the Bitmap constructor throws.
             _pictInstallDiscs =
-                new Bitmap(ass.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.discs.png"));
+                new Bitmap(assembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.discs.png"));
             _pictPressButton =
-                new Bitmap(ass.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.SEButtonpush.png"));
+                new Bitmap(assembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.SEButtonpush.png"));
             _pictOpenCartridge =
-                new Bitmap(ass.GetManifestResourceStream("DiscInstaller.Bitmaps.Remove Cartridge.png"));
+                new Bitmap(assembly.GetManifestResourceStream("DiscInstaller.Bitmaps.Remove Cartridge.png"));
             _pictInstallCartridge =
-                new Bitmap(ass.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.cartridges.png"));
+                new Bitmap(assembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.cartridges.png"));
             _pictCoverClosed =
-                new Bitmap(ass.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.CoverClosed.png"));
+                new Bitmap(assembly.GetManifestResourceStream("DiscInstaller.Bitmaps.BravoSE3.CoverClosed.png"));
         }
 
-        #endregion Contstructor
+        #endregion Constructor
 
         public void ChangeLanguage()
         {
@@ -86,11 +85,7 @@ namespace DiscInstaller
             // redraws once a step exists.
             if ((_currentStepsList != null) && (_currentStepsList.Count > _currentStep))
             {
-                // The list holds boxed Steps values; unboxing to int is valid because Steps has
-                // int as its underlying type.
-                int tmp = (int) _currentStepsList[_currentStep];
-                UpdateUIForStep((Steps) tmp);
-                
+                UpdateUIForStep((Steps) _currentStepsList[_currentStep]);
             }
         }
 
@@ -119,7 +114,7 @@ namespace DiscInstaller
                 return false;
             }
             _currentStep++;
-            UpdateUIForStep((Steps)(_currentStepsList[_currentStep]));
+            UpdateUIForStep((Steps) _currentStepsList[_currentStep]);
             return true;
         }
 
@@ -183,7 +178,7 @@ namespace DiscInstaller
             else return false;
         }
 
-        private void CtrlPrinterSetup_Load(object sender, EventArgs e)
+        private void CtrlPrinterSetupFinal_Load(object sender, EventArgs e)
         {
             // Reset to the first step on every load so the list index is always valid after
             // SetupSteps refills it.
@@ -199,14 +194,12 @@ namespace DiscInstaller
         {
             // Clearing first keeps a repeated load from appending a second copy of the steps.
             _currentStepsList.Clear();
-            {
-                _currentStepsList.Add(Steps.InstallDiscs);
-                _currentStepsList.Add(Steps.PressButton);
-                _currentStepsList.Add(Steps.OpenCartridge);
-                _currentStepsList.Add(Steps.InstallCartridge);
-                _currentStepsList.Add(Steps.CloseCover);
-            }
-            UpdateUIForStep((Steps) (_currentStepsList[_currentStep]));
+            _currentStepsList.Add(Steps.InstallDiscs);
+            _currentStepsList.Add(Steps.PressButton);
+            _currentStepsList.Add(Steps.OpenCartridge);
+            _currentStepsList.Add(Steps.InstallCartridge);
+            _currentStepsList.Add(Steps.CloseCover);
+            UpdateUIForStep((Steps) _currentStepsList[_currentStep]);
             MyArrowEnabler.Invoke(0, true);  // back
             MyArrowEnabler.Invoke(1, true);  // next
         }
