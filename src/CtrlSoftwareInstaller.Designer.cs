@@ -77,7 +77,7 @@ namespace DiscInstaller
             this.Controls.Add(this.reflectionLabel1);
             this.Name = "CtrlSoftwareInstaller";
             this.Size = new System.Drawing.Size(593, 435);
-            this.Load += new System.EventHandler(this.CtrlPTP_Load);
+            this.Load += new System.EventHandler(this.CtrlSoftwareInstaller_Load);
             this.ResumeLayout(false);
         }
     }

@@ -101,7 +101,7 @@ namespace DiscInstaller
             return false;
         }
 
-        private void CtrlPTP_Load(object sender, EventArgs e)
+        private void CtrlSoftwareInstaller_Load(object sender, EventArgs e)
         {
             UpdateUIForState();
         }
@@ -266,8 +266,7 @@ namespace DiscInstaller
                 _trace.LogMsg("Calling process:  " + ps.FileName + " " + ps.Arguments);
                 using (Process theProc = Process.Start(ps))
                 {
-                    var b = theProc.WaitForExit(600000);        //wait for max 10 minutes
-                    if (b)
+                    if (theProc.WaitForExit(600000))        //wait for max 10 minutes
                     {
                         _trace.LogMsg("process finished");
                         _trace.LogMsg("Exit code = " + theProc.ExitCode);
