@@ -559,7 +559,7 @@ namespace DiscInstaller
                 using (WebResponse res = req.GetResponse())
                 using (StreamReader sr = new StreamReader(res.GetResponseStream()))
                 {
-                    string result = sr.ReadToEnd().Trim();
+                    sr.ReadToEnd();
                 }
             }
             catch (WebException e)
@@ -635,8 +635,8 @@ namespace DiscInstaller
             doc.XmlResolver = null;
             bool fFoundFile = false;
 
-            String commonAplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            String settingsFilePath = commonAplicationData + "\\PTI\\PTPublisher\\PTPublisherSettings.xml";
+            String commonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            String settingsFilePath = commonApplicationData + "\\PTI\\PTPublisher\\PTPublisherSettings.xml";
             try
             {
                 doc.Load(settingsFilePath);
